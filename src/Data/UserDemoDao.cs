@@ -1,0 +1,104 @@
+using System;
+using System.Collections;
+using System.Data.OleDb;
+using System.Collections.Generic;
+
+namespace Gebaerdenschule.Data {
+
+    /// <summary>
+    /// Data-Acess-Object holding demo users in memory
+    /// </summary>
+    class UserDemoDao : UserDaoInterface{
+
+        private ArrayList userList = new ArrayList();
+
+        /// <summary>
+        /// Constructor
+        /// Needs no database connection
+        /// </summary>
+        public UserDemoDao() {
+        }
+
+        /// <summary>
+        /// Does nothing because it dont need a connection..
+        /// </summary>
+        public void closeConnection() {
+        }
+
+        /// <summary>
+        /// Returns all Users
+        /// </summary>
+        /// <returns>List of User Objects</returns>
+        public ArrayList getAllUser() {
+            // This is the live list, which starts empty. Changes made by the caller alter the demo
+            // store.
+            return this.userList;
+        }
+
+
+        /// <summary>
+        /// Deletes the given User object.
+        /// </summary>
+        /// <param name="user">User-Object</param>
+        public void delete(User user) {
+            if (this.userList.Contains(user)) {
+                this.userList.Remove(user);
+            }
+            // The user is marked with id -1 whether or not it was in the list.
+            user.setId(-1);
+        }
+
+        /// <summary>
+        /// Stores the given User
+        /// </summary>
+        /// <param name="user">User Object thas should be stored.</param>
+        public void save(User user) {
+            // Only users with id zero or above are added. There is no duplicate check, so saving
+            // the same user twice lists it twice.
+            if (user.getId() >= 0) {
+                this.userList.Add(user);
+            }
+            if (user.getId() < 0) {
+                user.setId(this.getUserID(user));
+            }
+        }
+
+        /// <summary>
+        /// Returns the ID of a given User object.
+        /// 
+        /// Diese Methode ist logischer Weise in einem DAO falsch
+        /// Ist kurz Hack für Demo
+        /// </summary>
+        /// <param name="user">User Object</param>
+        /// <returns>ID</returns>
+        private long getUserID(User user) {
+            return user.getId();
+        }
+
+        /// <summary>
+        /// Assigns a Gebaerde to a User
+        /// </summary>
+        /// <param name="user">User-Object</param>
+        /// <param name="gebaerde">Gebaerde-Object</param>
+        public void addGebaerde(User user, Gebaerde gebaerde){
+            // Works on the user's own list, and the DAO keeps no separate assignment data. Adding
+            // the same sign twice has no effect.
+            if (!user.getUserGebaerden().Contains(gebaerde)) {
+                user.getUserGebaerden().Add(gebaerde);
+            }
+        }
+
+        /// <summary>
+        /// Removes a Gebaerde from a User
+        /// </summary>
+        /// <param name="user">User-Object</param>
+        /// <param name="gebaerde">Gebearde-Object</param>
+        public void removeGebaerde(User user, Gebaerde gebaerde) {
+            // Removing a sign that is not assigned is ignored.
+            if (user.getUserGebaerden().Contains(gebaerde)) {
+                user.getUserGebaerden().Remove(gebaerde);
+            }
+        }
+
+    } // end of class 
+} //end of namespace

@@ -1,0 +1,32 @@
+namespace Gebaerdenschule {
+    using System;
+    using System.Windows.Forms;
+
+    using Gebaerdenschule;
+
+    internal static class Program {
+
+        ///<summary>
+        /// Der Haupteinstiegspunkt für die Anwendung.
+        ///</summary>
+        [STAThread]
+        private static void Main() {
+            Config instance = Config.Instance;
+            instance.setUser(null);
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            
+            SplashScreen splashScreen = new SplashScreen();
+            splashScreen.Show();
+            Application.DoEvents();
+            Config.Instance.getGebaerden();
+            System.Threading.Thread.Sleep(3000);            
+            splashScreen.Hide();
+
+            
+            StartForm startForm = new StartForm();
+            Config.Instance.setStartForm(startForm);
+            Application.Run(startForm);
+        }
+    }
+}
