@@ -65,11 +65,11 @@ namespace Gebaerdenschule
             if (gebaerden.Count == 0) return;
 
 
-            // Next(n) returns 0 to n-1, e.g. 0 to 4 for five signs, and the value is looked up as
-            // a key.
+            // Next(n) returns 0 to n-1, e.g. 0 to 4 for five signs, and the i-th loaded sign is
+            // shown.
             int i = rnd.Next(gebaerden.Count);
         
-            Gebaerde ge = gebaerden[i];
+            Gebaerde ge = new List<Gebaerde>(gebaerden.Values)[i];
 
             string imgAString = ge.getPhoto1ImagePath();
             string imgBString = ge.getPhoto2ImagePath();

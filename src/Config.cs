@@ -30,11 +30,12 @@ namespace Gebaerdenschule
         private GebaerdenDaoInterface gebaerdeDao;
         private bool useImageObject = false;
         /// <summary>
-        /// These paths end with a backslash because the getters and FileManager append names
-        /// directly.
+        /// These paths end with the platform's directory separator because the getters and
+        /// FileManager append names directly.
         /// </summary>
-        private string dataPath = Path.GetDirectoryName(Application.ExecutablePath) + "\\daten\\";
-        private string reportPath = Path.GetDirectoryName(Application.ExecutablePath) + "\\daten\\reports\\";
+        private static readonly string sep = Path.DirectorySeparatorChar.ToString();
+        private string dataPath = Path.GetDirectoryName(Application.ExecutablePath) + sep + "daten" + sep;
+        private string reportPath = Path.GetDirectoryName(Application.ExecutablePath) + sep + "daten" + sep + "reports" + sep;
 
         /*
          * cache for the Gebaerde instances
@@ -288,32 +289,32 @@ namespace Gebaerdenschule
 
         public String getImagePath()
         {
-            return this.getDataPath() + "gebaerden\\";
+            return this.getDataPath() + "gebaerden" + sep;
         }
 
         public String getSymbolPath()
         {
-            return this.getDataPath() + "symbole\\";
+            return this.getDataPath() + "symbole" + sep;
         }
 
         public String getUserPath()
         {
-            return this.getDataPath() + "nutzer\\";
+            return this.getDataPath() + "nutzer" + sep;
         }
 
         public String getSoundPath()
         {
-            return this.getDataPath() + "sound\\";
+            return this.getDataPath() + "sound" + sep;
         }
 
         public String getReportTmpPath()
         {
-            return this.getDataPath() + "reportTmp\\";
+            return this.getDataPath() + "reportTmp" + sep;
         }
 
         public String getXmlPath()
         {
-            return this.getDataPath() + "xml\\";
+            return this.getDataPath() + "xml" + sep;
         }
 
         /*
@@ -568,7 +569,7 @@ namespace Gebaerdenschule
 
         public String getTempFolder()
         {
-            return getDataPath() + "temp\\";
+            return getDataPath() + "temp" + sep;
         }
 
         public void clearTempFolder()

@@ -10,11 +10,17 @@ namespace Gebaerdenschule {
         /// Der Haupteinstiegspunkt für die Anwendung.
         ///</summary>
         [STAThread]
-        private static void Main() {
+        private static void Main(string[] args) {
             Config instance = Config.Instance;
             instance.setUser(null);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+
+            // "admin" starts the admin functions instead of the start form.
+            if (args.Length > 0 && args[0] == "admin") {
+                Application.Run(new Admin());
+                return;
+            }
             
             SplashScreen splashScreen = new SplashScreen();
             splashScreen.Show();

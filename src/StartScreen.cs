@@ -9,7 +9,6 @@ using Gebaerdenschule.Games;
 using Gebaerdenschule.Games.Memory;
 using Gebaerdenschule.Games.Gesture;
 using Gebaerdenschule.Games.Allocate;
-using Gebaerdenschule.UiComponents.addSubtitle;
 using Gebaerdenschule.UiComponents;
 using Gebaerdenschule.Sets;
 

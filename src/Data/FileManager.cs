@@ -8,8 +8,8 @@ namespace Gebaerdenschule.Data
 {
     /// <summary>
     /// Copies external media into the data folders and stores only the bare file name on the
-    /// Gebaerde. Every target folder path ends with a backslash, so file names are appended to it
-    /// directly.
+    /// Gebaerde. Every target folder path ends with the directory separator, so file names are
+    /// appended to it directly.
     /// </summary>
     internal static class FileManager
     {
@@ -37,7 +37,7 @@ namespace Gebaerdenschule.Data
            
             string fileName = Path.GetFileName(imagePath);
             // save image to image path
-            if (!(Path.GetDirectoryName(imagePath) + "\\").Equals(Path.GetFullPath(Config.Instance.getImagePath())))
+            if (!(Path.GetDirectoryName(imagePath) + Path.DirectorySeparatorChar).Equals(Path.GetFullPath(Config.Instance.getImagePath())))
             {
                 fileName = getFreeFileName(Config.Instance.getImagePath(), fileName, 0);
                 // Saves the decoded image again rather than copying the bytes. The CopyMode
@@ -73,7 +73,7 @@ namespace Gebaerdenschule.Data
 
             string fileName = Path.GetFileName(imagePath);
             // save image to image path
-            if (!(Path.GetDirectoryName(imagePath) + "\\").Equals(Path.GetFullPath(Config.Instance.getImagePath())))
+            if (!(Path.GetDirectoryName(imagePath) + Path.DirectorySeparatorChar).Equals(Path.GetFullPath(Config.Instance.getImagePath())))
             {
                 fileName = getFreeFileName(Config.Instance.getImagePath(), fileName, 0);
                 image.Save(Config.Instance.getImagePath() + fileName);
@@ -104,7 +104,7 @@ namespace Gebaerdenschule.Data
 
             string fileName = Path.GetFileName(symbolPath);
             // save image to symbol path
-            if (!(Path.GetDirectoryName(symbolPath) + "\\").Equals(Path.GetFullPath(Config.Instance.getSymbolPath())))
+            if (!(Path.GetDirectoryName(symbolPath) + Path.DirectorySeparatorChar).Equals(Path.GetFullPath(Config.Instance.getSymbolPath())))
             {
                 fileName = getFreeFileName(Config.Instance.getSymbolPath(), fileName, 0);
                 symbol.Save(Config.Instance.getSymbolPath() + fileName);
@@ -125,7 +125,7 @@ namespace Gebaerdenschule.Data
 
             string fileName = Path.GetFileName(soundPath);
             // copy sound to sound path
-            if (!(Path.GetDirectoryName(soundPath) + "\\").Equals(Path.GetFullPath(Config.Instance.getSoundPath())))
+            if (!(Path.GetDirectoryName(soundPath) + Path.DirectorySeparatorChar).Equals(Path.GetFullPath(Config.Instance.getSoundPath())))
             {
                 fileName = getFreeFileName(Config.Instance.getSoundPath(), fileName, 0);
                 // getFreeFileName has picked an unused name, so File.Copy without overwrite does
@@ -147,7 +147,7 @@ namespace Gebaerdenschule.Data
 
 
             string fileName = Path.GetFileName(imagePath);
-            if (!(Path.GetDirectoryName(imagePath) + "\\").Equals(Path.GetFullPath(Config.Instance.getImagePath())))
+            if (!(Path.GetDirectoryName(imagePath) + Path.DirectorySeparatorChar).Equals(Path.GetFullPath(Config.Instance.getImagePath())))
             {
                 fileName = getFreeFileName(Config.Instance.getImagePath(), fileName, 0);
                 // Unlike the decoding methods, a missing or unreadable source is not caught here,
@@ -169,7 +169,7 @@ namespace Gebaerdenschule.Data
 
 
             string fileName = Path.GetFileName(imagePath);
-            if (!(Path.GetDirectoryName(imagePath) + "\\").Equals(Path.GetFullPath(Config.Instance.getImagePath())))
+            if (!(Path.GetDirectoryName(imagePath) + Path.DirectorySeparatorChar).Equals(Path.GetFullPath(Config.Instance.getImagePath())))
             {
                 fileName = getFreeFileName(Config.Instance.getImagePath(), fileName, 0);
                 File.Copy(imagePath, Config.Instance.getImagePath() + fileName);
@@ -187,7 +187,7 @@ namespace Gebaerdenschule.Data
 
 
             string fileName = Path.GetFileName(imagePath);
-            if (!(Path.GetDirectoryName(imagePath) + "\\").Equals(Path.GetFullPath(Config.Instance.getSymbolPath())))
+            if (!(Path.GetDirectoryName(imagePath) + Path.DirectorySeparatorChar).Equals(Path.GetFullPath(Config.Instance.getSymbolPath())))
             {
                 fileName = getFreeFileName(Config.Instance.getSymbolPath(), fileName, 0);
                 File.Copy(imagePath, Config.Instance.getSymbolPath() + fileName);

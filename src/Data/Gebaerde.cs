@@ -5,6 +5,7 @@ using System.IO;
 
 namespace Gebaerdenschule.Data
 {
+[System.Xml.Serialization.XmlInclude(typeof(GebaerdeXMLExport))]
 public class Gebaerde
 {
     /// <summary>
@@ -331,6 +332,7 @@ public class GebaerdeXMLExport : Gebaerde
         set { photo2Image = StringToImage(value); }
     }
 
+    [System.Xml.Serialization.XmlIgnore]
     public System.IO.FileStream SoundFile
     {
         get { return soundFile; }

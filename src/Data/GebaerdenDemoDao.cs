@@ -41,12 +41,12 @@ namespace Gebaerdenschule.Data {
             // The demo list is filled only once, on the first call. Later calls return the same
             // list, including any saves and deletes made since.
             if (initilisiert == false) {
-                // The same list instance is handed to every demo sign below.
+                // Each demo sign below gets its own copy of this list.
                 ArrayList categories = new ArrayList();
                 categories.Add("Tiere");
                 Gebaerde g = new Gebaerde();
                 
-                // Ids come from getNextId, so the nine demo signs get ids 1 to 9 when the list is
+                // Ids come from getNextId, so the ten demo signs get ids 1 to 10 when the list is
                 // first filled.
                 g.setId(this.getNextId());
                 g.setTitle("Hund");
@@ -56,7 +56,7 @@ namespace Gebaerdenschule.Data {
                 g.setPhoto2ImageName("");
                 g.setSetName("");
                 g.setStringIdentifier("");
-                g.setCategories(categories);
+                g.setCategories(new ArrayList(categories));
                 this.gebaerdenArray.Add(g);
 
                 g = new Gebaerde();
@@ -69,7 +69,7 @@ namespace Gebaerdenschule.Data {
                 g.setPhoto2ImageName("");
                 g.setSetName("");
                 g.setStringIdentifier("");
-                g.setCategories(categories);
+                g.setCategories(new ArrayList(categories));
                 this.gebaerdenArray.Add(g);
 
                 g = new Gebaerde();
@@ -82,7 +82,7 @@ namespace Gebaerdenschule.Data {
                 g.setPhoto2ImageName("");
                 g.setSetName("");
                 g.setStringIdentifier("");
-                g.setCategories(categories);
+                g.setCategories(new ArrayList(categories));
                 this.gebaerdenArray.Add(g);
 
                 g = new Gebaerde();
@@ -95,7 +95,7 @@ namespace Gebaerdenschule.Data {
                 g.setPhoto2ImageName("");
                 g.setSetName("");
                 g.setStringIdentifier("");
-                g.setCategories(categories);
+                g.setCategories(new ArrayList(categories));
                 this.gebaerdenArray.Add(g);
 
                 g = new Gebaerde();
@@ -108,7 +108,7 @@ namespace Gebaerdenschule.Data {
                 g.setPhoto2ImageName("");
                 g.setSetName("");
                 g.setStringIdentifier("");
-                g.setCategories(categories);
+                g.setCategories(new ArrayList(categories));
                 this.gebaerdenArray.Add(g);
 
                 g = new Gebaerde();
@@ -121,7 +121,7 @@ namespace Gebaerdenschule.Data {
                 g.setPhoto2ImageName("");
                 g.setSetName("");
                 g.setStringIdentifier("");
-                g.setCategories(categories);
+                g.setCategories(new ArrayList(categories));
                 this.gebaerdenArray.Add(g);
 
                 g = new Gebaerde();
@@ -134,7 +134,7 @@ namespace Gebaerdenschule.Data {
                 g.setPhoto2ImageName("");
                 g.setSetName("");
                 g.setStringIdentifier("");
-                g.setCategories(categories);
+                g.setCategories(new ArrayList(categories));
                 this.gebaerdenArray.Add(g);
 
                 g = new Gebaerde();
@@ -147,7 +147,7 @@ namespace Gebaerdenschule.Data {
                 g.setPhoto2ImageName("");
                 g.setSetName("");
                 g.setStringIdentifier("");
-                g.setCategories(categories);
+                g.setCategories(new ArrayList(categories));
                 this.gebaerdenArray.Add(g);
 
                 g = new Gebaerde();
@@ -160,7 +160,7 @@ namespace Gebaerdenschule.Data {
                 g.setPhoto2ImageName("");
                 g.setSetName("");
                 g.setStringIdentifier("");
-                g.setCategories(categories);
+                g.setCategories(new ArrayList(categories));
                 this.gebaerdenArray.Add(g);
 
                 g = new Gebaerde();
@@ -172,7 +172,7 @@ namespace Gebaerdenschule.Data {
                 g.setPhoto2ImageName("");
                 g.setSetName("");
                 g.setStringIdentifier("");
-                g.setCategories(categories);
+                g.setCategories(new ArrayList(categories));
                 this.gebaerdenArray.Add(g);
 
                 initilisiert = true;

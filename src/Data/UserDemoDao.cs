@@ -13,6 +13,11 @@ namespace Gebaerdenschule.Data {
         private ArrayList userList = new ArrayList();
 
         /// <summary>
+        /// Starts at 0, so the first id handed out is 1.
+        /// </summary>
+        private long nextId;
+
+        /// <summary>
         /// Constructor
         /// Needs no database connection
         /// </summary>
@@ -30,9 +35,9 @@ namespace Gebaerdenschule.Data {
         /// </summary>
         /// <returns>List of User Objects</returns>
         public ArrayList getAllUser() {
-            // This is the live list, which starts empty. Changes made by the caller alter the demo
-            // store.
-            return this.userList;
+            // A copy of the store, which starts empty, so changes made by the caller leave the demo
+            // store as it is.
+            return new ArrayList(this.userList);
         }
 
 
@@ -53,13 +58,12 @@ namespace Gebaerdenschule.Data {
         /// </summary>
         /// <param name="user">User Object thas should be stored.</param>
         public void save(User user) {
-            // Only users with id zero or above are added. There is no duplicate check, so saving
-            // the same user twice lists it twice.
-            if (user.getId() >= 0) {
-                this.userList.Add(user);
-            }
+            // Only a negative id marks a user as new, which then gets the next id and is added.
+            // Saving a user that is already stored keeps it once.
             if (user.getId() < 0) {
-                user.setId(this.getUserID(user));
+                this.nextId = this.nextId + 1;
+                user.setId(this.nextId);
+                this.userList.Add(user);
             }
         }
 
@@ -81,11 +85,8 @@ namespace Gebaerdenschule.Data {
         /// <param name="user">User-Object</param>
         /// <param name="gebaerde">Gebaerde-Object</param>
         public void addGebaerde(User user, Gebaerde gebaerde){
-            // Works on the user's own list, and the DAO keeps no separate assignment data. Adding
-            // the same sign twice has no effect.
-            if (!user.getUserGebaerden().Contains(gebaerde)) {
-                user.getUserGebaerden().Add(gebaerde);
-            }
+            // The caller adds the sign to the user's own list, as with the database DAO, and the
+            // demo keeps no separate assignment data, so there is nothing to store.
         }
 
         /// <summary>

@@ -91,8 +91,6 @@ namespace Gebaerdenschule.ImageEditor
             // 
             this.imageListArrows.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListArrows.ImageStream")));
             this.imageListArrows.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageListArrows.Images.SetKeyName(0, "links.jpg");
-            this.imageListArrows.Images.SetKeyName(1, "oben.jpg");
             // 
             // listViewArrows
             // 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.IO;
 using Gebaerdenschule.Data;
 using Gebaerdenschule.UiComponents;
-using Gebaerdenschule.Control;
 
 namespace Gebaerdenschule.ImageEditor
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Data.OleDb;
-using Gebaerdenschule.Data.Helper;
-using Gebaerdenschule.Gui;
 using Gebaerdenschule.Data.Model;
 
 namespace Gebaerdenschule.Data.Dao

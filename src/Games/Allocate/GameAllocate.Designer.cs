@@ -24,13 +24,13 @@ namespace Gebaerdenschule.Games.Allocate
 	/// the contents of this method with the code editor.
 	/// </summary>
 	private void InitializeComponent() {
-	    this.gebaerdenBild6 = new Gebaerdenschule.Games.Allocate.GebaerdenBild();
-	    this.gebaerdenBild5 = new Gebaerdenschule.Games.Allocate.GebaerdenBild();
-	    this.gebaerdenBild4 = new Gebaerdenschule.Games.Allocate.GebaerdenBild();
+	    this.gebaerdenBild6 = new Gebaerdenschule.GebaerdenBild();
+	    this.gebaerdenBild5 = new Gebaerdenschule.GebaerdenBild();
+	    this.gebaerdenBild4 = new Gebaerdenschule.GebaerdenBild();
 	    this.gebaerdenSymbol1 = new Gebaerdenschule.UiComponents.GebaerdenSymbol();
-	    this.gebaerdenBild3 = new Gebaerdenschule.Games.Allocate.GebaerdenBild();
-	    this.gebaerdenBild2 = new Gebaerdenschule.Games.Allocate.GebaerdenBild();
-	    this.gebaerdenBild1 = new Gebaerdenschule.Games.Allocate.GebaerdenBild();
+	    this.gebaerdenBild3 = new Gebaerdenschule.GebaerdenBild();
+	    this.gebaerdenBild2 = new Gebaerdenschule.GebaerdenBild();
+	    this.gebaerdenBild1 = new Gebaerdenschule.GebaerdenBild();
 	    this.txtKeyboardControl = new System.Windows.Forms.TextBox();
 	    this.SuspendLayout();
 	    // 
