@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Gebaerdenschule.Data;
 using Gebaerdenschule.Sets;
@@ -71,6 +72,91 @@ namespace Gebaerdenschule.Tests
                 Assert.Equal(new[] { "Bitte geben Sie einen Namen für das neue Gebärdenset an." }, save(form, "", folder));
                 Assert.Equal(new[] { "Bitte geben Sie einen gültigen Speicherort an." }, save(form, "Neu", Path.Combine(folder, "fehlt")));
                 Assert.Equal(new[] { "Bitte wählen Sie die Gebärden aus, die in dem Set gespeichert werden sollen." }, save(creation(0, chosen), "Neu", folder));
+            });
+        }
+
+        /// <summary>
+        /// Runs body and returns the signs that it added to the card index, which are taken out
+        /// again afterwards.
+        /// </summary>
+        private static List<Gebaerde> imported(Action body)
+        {
+            List<Gebaerde> before = Config.Instance.getGebaerden().Cast<Gebaerde>().ToList();
+            List<Gebaerde> added;
+            try { body(); }
+            finally
+            {
+                added = Config.Instance.getGebaerden().Cast<Gebaerde>().Where(g => !before.Contains(g)).ToList();
+                foreach (Gebaerde g in added)
+                {
+                    Config.Instance.getGebaerdenDao().delete(g);
+                    Config.Instance.removeGebaerde(g.getId());
+                }
+            }
+            return added;
+        }
+
+        private static void assertImported(List<Gebaerde> chosen, List<Gebaerde> added)
+        {
+            Assert.Equal(chosen.Select(g => g.getTitle()), added.Select(g => g.getTitle()).OrderBy(t => t));
+            foreach (Gebaerde g in added)
+            {
+                Assert.True(File.Exists(g.getPhoto1ImagePath()), g.getPhoto1ImagePath());
+                Assert.True(File.Exists(g.getSymbolImagePath()), g.getSymbolImagePath());
+                Assert.Equal(new[] { "Tiere" }, g.getCategories().ToArray());
+            }
+        }
+
+        [Fact]
+        public void LoadedSetImportsTheChosenSignsIntoTheCardIndex()
+        {
+            TestUtil.Run(() =>
+            {
+                string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(folder);
+                List<Gebaerde> chosen = new List<Gebaerde>();
+                save(creation(2, chosen), "Import", folder);
+                List<Gebaerde> added = imported(() =>
+                {
+                    SetImporter importer = new SetImporter();
+                    importer.Show();
+                    Assert.Equal(new[] { "Sie haben keine Gebärde ausgewählt." }, TestUtil.Modal(() => TestUtil.Click(importer, "cmdImport")));
+
+                    OpenFileDialog dialog = TestUtil.Get<OpenFileDialog>(importer, "openFileDialog1");
+                    TestUtil.Modal(() => TestUtil.Click(importer, "cmdLoadSetFile"), f =>
+                    {
+                        TestUtil.Get<ComboBox>(dialog, "fileNameComboBox").Text = Path.Combine(folder, "Import.geb");
+                        TestUtil.Click(dialog, "openSaveButton");
+                    });
+                    Assert.Equal("Import", TestUtil.Get<TextBox>(importer, "txtSetName").Text);
+                    TestUtil.Click(TestUtil.Get<GebaerdenSelector>(importer, "gebaerdenSelector1"), "cmdAddAll");
+                    Assert.Equal(new[] { "Fertig" }, TestUtil.Modal(() => TestUtil.Click(importer, "cmdImport")));
+
+                    int count = Config.Instance.getGebaerden().Count;
+                    TestUtil.Click(TestUtil.Start(), "cmdView");
+                    ViewForm view = Application.OpenForms.OfType<ViewForm>().First();
+                    Assert.Equal("von " + count, TestUtil.Get<TextBox>(view, "txtGebaerdenCount").Text);
+                });
+                assertImported(chosen, added);
+            });
+        }
+
+        [Fact]
+        public void FirstStartImportsTheStartSetAndDeletesIt()
+        {
+            TestUtil.Run(() =>
+            {
+                List<Gebaerde> chosen = new List<Gebaerde>();
+                save(creation(2, chosen), "StartSet", Config.Instance.getDataPath());
+                List<Gebaerde> added = imported(() =>
+                {
+                    FirstStartForm first = new FirstStartForm((StartForm)TestUtil.Start().FindForm());
+                    first.Show();
+                    TestUtil.Get<RadioButton>(first, "radioStartSet").Checked = true;
+                    TestUtil.Click(first, "cmdOK");
+                });
+                Assert.Null(Config.Instance.getStartSetPath());
+                assertImported(chosen, added);
             });
         }
     }
