@@ -117,16 +117,18 @@ namespace Gebaerdenschule.Tests
                     string before = neu.getPhoto1ImageName();
 
                     // Stamps the first arrow onto the picture, which writes the copy, then saves.
-                    // The editor's Load runs DoEvents before it lists the arrows, so the dialog
-                    // can be handed over early; the clicks wait for the next tick of their own.
+                    // The dialog is handed over before its Load has listed the arrows, and Load
+                    // runs DoEvents while its loading window shows; the clicks wait for both.
                     var messages = TestUtil.Modal(() => TestUtil.Click(form, "cmdEditPhoto1"), editor =>
                     {
+                        ListView arrows = TestUtil.Get<ListView>(editor, "listViewArrows");
                         Timer wait = new Timer();
-                        wait.Interval = 200;
+                        wait.Interval = 50;
                         wait.Tick += (s, e) =>
                         {
+                            if (arrows.Items.Count == 0 || TestUtil.Get<Form>(Config.Instance, "loadingForm").Visible) return;
                             wait.Dispose();
-                            TestUtil.Get<ListView>(editor, "listViewArrows").Items[0].Selected = true;
+                            arrows.Items[0].Selected = true;
                             TestUtil.Click(editor, "listViewArrows");
                             TestUtil.Click(editor, "pictureBox1");
                             TestUtil.Click(editor, "cmdSave");
