@@ -46,7 +46,6 @@ namespace Gebaerdenschule.Tests
             TestUtil.Run(() =>
             {
                 GebaerdenDaoInterface demo = Config.Instance.getGebaerdenDao();
-                Directory.CreateDirectory(Config.Instance.getXmlPath());
                 foreach (Gebaerde g in Config.Instance.getGebaerden())
                     if (g.getTitle() == "Hund" || g.getTitle() == "Katze")
                         GebaerdenUtils.writeXml(GebaerdenUtils.getXMLExportGeaberde(g));
