@@ -113,7 +113,8 @@ namespace Gebaerdenschule.Tests
                 Gebaerde neu = current(form);
                 try
                 {
-                    takeImage1(form, makePng());
+                    // A photo as the demo signs ship it; it stays where it is and keeps its name.
+                    takeImage1(form, Config.Instance.getImagePath() + "Affe.jpg");
                     string before = neu.getPhoto1ImageName();
 
                     // Stamps the first arrow onto the picture, which writes the copy, then saves.
