@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -42,6 +43,57 @@ namespace Gebaerdenschule.Tests
                 signs.delete(katze);
                 Assert.True(mausId > 0);
                 Assert.NotEqual(mausId, katzeId);
+            });
+        }
+
+        [Fact]
+        public void SignsOfACategoryAndTheAllIndexAreListed()
+        {
+            TestUtil.Run(() =>
+            {
+                GebaerdenMdbDao signs = new GebaerdenMdbDao();
+                CategoryMdbDao categories = new CategoryMdbDao();
+                Gebaerde maus = new Gebaerde();
+                maus.setTitle("Maus");
+                signs.save(maus);
+                categories.addCategory(maus, "Nager");
+                try
+                {
+                    Assert.Equal(new[] { "Maus" }, signs.getGebaerdenByKategorie("Nager").Cast<Gebaerde>().Select(g => g.getTitle()));
+                }
+                finally
+                {
+                    categories.removeCategory(maus, "Nager");
+                    signs.delete(maus);
+                }
+                Assert.Equal(Config.Instance.getGebaerden().Count, signs.getIndex(GebaerdenIndex.IndexTypes.All, "all").Gebaerden.Count);
+            });
+        }
+
+        [Fact]
+        public void ProfileWithAPictureIsStoredOnce()
+        {
+            TestUtil.Run(() =>
+            {
+                UserMdbDao users = new UserMdbDao();
+                User anna = new User("Anna");
+                anna.Bild = "Anna.jpg";
+                users.save(anna);
+                users.save(anna);
+                int stored = users.getAllUser().Cast<User>().Count(u => u.Name == "Anna");
+                users.delete(anna);
+                Assert.Equal(1, stored);
+            });
+        }
+
+        [Fact]
+        public void WithoutABackendInTheDataFolderTheLastFallbackFolderIsNamed()
+        {
+            TestUtil.Run(() =>
+            {
+                Config.Instance.setDataPath(Path.GetTempPath() + "gebaerdenschule-leer" + Path.DirectorySeparatorChar);
+                string last = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "..", "..", "..", "..", "..", "daten", "gebaerdenkartei_be.mdb");
+                Assert.Equal(Path.GetFullPath(last), Path.GetFullPath(Config.Instance.getMdbPath()));
             });
         }
 

@@ -73,6 +73,8 @@ namespace Gebaerdenschule.Tests
                 {
                     CenteredText preview = TestUtil.Get<CenteredText>(f, "centeredText1");
                     Assert.Equal("Vorschau", preview.Text);
+                    TestUtil.Get<ComboBox>(f, "komFontSize").Text = "zwölf";
+                    Assert.Equal(new[] { "Bitte geben Sie als Schriftgröße eine ganze Zahl ein." }, TestUtil.Modal(() => TestUtil.Click(f, "cmdSave")));
                     TestUtil.Get<ComboBox>(f, "komFontSize").SelectedItem = "20";
                     previewSize = preview.Font.Size;
                     TestUtil.Click(f, "cmdSave");

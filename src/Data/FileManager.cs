@@ -44,6 +44,7 @@ namespace Gebaerdenschule.Data
                 // methods copy the file unchanged.
                 image.Save(Config.Instance.getImagePath() + fileName);
             }
+            image.Dispose();
             image = null;
             gebaerde.setPhoto1ImageName(fileName);
            
@@ -78,6 +79,7 @@ namespace Gebaerdenschule.Data
                 fileName = getFreeFileName(Config.Instance.getImagePath(), fileName, 0);
                 image.Save(Config.Instance.getImagePath() + fileName);
             }
+            image.Dispose();
             image = null;
             gebaerde.setPhoto2ImageName(fileName);
         }
@@ -109,6 +111,7 @@ namespace Gebaerdenschule.Data
                 fileName = getFreeFileName(Config.Instance.getSymbolPath(), fileName, 0);
                 symbol.Save(Config.Instance.getSymbolPath() + fileName);
             }
+            symbol.Dispose();
             symbol = null;
             gebaerde.setSymbolImageName(fileName);
         }

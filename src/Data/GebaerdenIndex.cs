@@ -11,7 +11,7 @@ namespace Gebaerdenschule.Data
 		public enum IndexTypes {Set, All}
 		private IndexTypes indexType;
 		private string indexName;
-		private ArrayList gebaerden;
+		private ArrayList gebaerden = new ArrayList();
 
 		public string IndexName{
 			get{return indexName;}

@@ -127,7 +127,7 @@ namespace Gebaerdenschule.Data
 
             // The category is matched by its name text. Cards built here carry no set name, string
             // identifier or categories.
-            String sqlString = "SELECT * FROM karte where kID in (Select z.kid from kartekatZuo as z, kategorie as k where z.katid = k.katid and k.kategorie = ?) ORDER BY name";
+            String sqlString = "SELECT * FROM karte where id in (Select z.kid from kartekatZuo as z, kategorie as k where z.katid = k.katid and k.kategorie = ?) ORDER BY name";
             
             OleDbCommand cmd = new OleDbCommand(sqlString, con);
             cmd.Parameters.AddWithValue("@kategorie", kategorieName ?? "");

@@ -47,13 +47,15 @@ namespace Gebaerdenschule.Data{
 		}
 
 		public Gebaerde getGebaerde(string xmlFilePath){
+			StreamReader sr = null;
 			try{
 				XmlSerializer deserializer = new XmlSerializer(typeof(Gebaerde));
-				StreamReader sr = new StreamReader(xmlFilePath);
+				sr = new StreamReader(xmlFilePath);
 				Gebaerde gebaerde = (Gebaerde)deserializer.Deserialize(sr);
 				sr.Close();
 				return gebaerde;
 			}catch(Exception){
+				if (sr != null) sr.Close();
 				return null;
 			}
 		

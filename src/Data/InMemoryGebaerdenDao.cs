@@ -34,8 +34,8 @@ namespace Gebaerdenschule.Data
 
         void GebaerdenDaoInterface.save(Gebaerde gebaerde)
 		{
-			// Needs result from getAllGebaerden; a duplicate id keeps the sign already stored.
-			if (!result.ContainsKey (gebaerde.getId ())) {
+			// A duplicate id keeps the sign already stored.
+			if (!getAllGebaerden().ContainsKey (gebaerde.getId ())) {
 				result.Add (gebaerde.getId (), gebaerde);
 			}
 		}
@@ -43,7 +43,7 @@ namespace Gebaerdenschule.Data
         void GebaerdenDaoInterface.delete(Gebaerde gebaerde)
 		{
 			// Only the index loses the sign; result keeps it.
-			index.Gebaerden.Remove(gebaerde);
+			getIndex(GebaerdenIndex.IndexTypes.All, "all").Gebaerden.Remove(gebaerde);
 		}
 
         void GebaerdenDaoInterface.saveIndex(GebaerdenIndex index)

@@ -35,9 +35,15 @@ namespace Gebaerdenschule.Data {
             this.unpackedTempFolder = Config.Instance.getTempFolder() + "\\" + Path.GetFileNameWithoutExtension(pathToSet);
 
             ZipFile zip = new ZipFile(pathToSet);
-            zip.TempFileFolder = Config.Instance.getTempFolder();
-            zip.ExtractAll(this.unpackedTempFolder);
-            zip.Dispose();
+            try
+            {
+                zip.TempFileFolder = Config.Instance.getTempFolder();
+                zip.ExtractAll(this.unpackedTempFolder);
+            }
+            finally
+            {
+                zip.Dispose();
+            }
             zip = null;
 
             DirectoryInfo dir = new DirectoryInfo(this.unpackedTempFolder);

@@ -113,7 +113,7 @@ namespace Gebaerdenschule.Data
             // OLE DB binds ? placeholders by position, not by name. Parameters must be added in
             // the same order as the ? marks, and the @names are only labels.
             cmd.Parameters.AddWithValue("@name", user.Name ?? "");
-            cmd.Parameters.AddWithValue("@bild", "");
+            cmd.Parameters.AddWithValue("@bild", user.Bild ?? "");
 
             int res = cmd.ExecuteNonQuery();
             if (user.getId() < 0)

@@ -137,7 +137,7 @@ namespace Gebaerdenschule.Data.Dao
             //Gibt es den Begriff schon?...ja->Kril, nein->Neu erstellen
             long categoryId = getOrCreateCategoryId(category);
             if (categoryId < 0)
-            { return; }//ist etwas schief gelaufen
+            { closeConnection(); return; }//ist etwas schief gelaufen
             tryConnect();
             String sqlInsert = "INSERT INTO `kartekatZuo` (`kid`, `katid`) VALUES (\"%gebaerdenId%\",\"%categoryId%\")";
             sqlInsert = sqlInsert.Replace("%gebaerdenId%", gebaerde.getId().ToString());
@@ -166,7 +166,7 @@ namespace Gebaerdenschule.Data.Dao
             // as it is.
             long categoryId = getCategoryId(category);
             if (categoryId < 0)
-            { return; }//ist etwas schief gelaufen
+            { closeConnection(); return; }//ist etwas schief gelaufen
 
             tryConnect();
             String sqlDelete = "Delete FROM `kartekatZuo` Where `kid` = %gebaerdenId% AND `katid` = %categoryId%";
@@ -209,7 +209,7 @@ namespace Gebaerdenschule.Data.Dao
                 }
             }
             if (sql.Length == 0)
-            { return; }//Keine Karten ohne Kategorien vorhanden
+            { closeConnection(); return; }//Keine Karten ohne Kategorien vorhanden
 
             // Sorting by kid groups all rows of one card together, so the loop can hand over a
             // card's list when the id changes.

@@ -73,6 +73,7 @@ class ConfigMdbDao : ConfigDaoInterface
         }
         catch (Exception)
         {
+            closeConnection();
         }
 
         // Errors also give "", the same as a missing setting.
@@ -80,8 +81,8 @@ class ConfigMdbDao : ConfigDaoInterface
     }
 
     /// <summary>
-    /// The delete keeps one row per name. Exceptions propagate, and an insert failure leaves the
-    /// name with no row.
+    /// The delete keeps one row per name. Exceptions propagate after the connection is closed,
+    /// and an insert failure leaves the name with no row.
     /// </summary>
     public void setProperty(string name, string value)
     {
@@ -89,17 +90,23 @@ class ConfigMdbDao : ConfigDaoInterface
         string sqlCode = "delete from konfig where eigenschaft=?";
         string sqlCode2 = "Insert into konfig (`eigenschaft`, `wert`) VALUES (?,?)";
 
-        OleDbCommand cmd;
-        cmd = new OleDbCommand(sqlCode, con);
-        cmd.Parameters.AddWithValue("@eigenschaft", name ?? "");
+        try
+        {
+            OleDbCommand cmd;
+            cmd = new OleDbCommand(sqlCode, con);
+            cmd.Parameters.AddWithValue("@eigenschaft", name ?? "");
 
-        cmd.ExecuteNonQuery();
-        cmd = new OleDbCommand(sqlCode2, con);
-        cmd.Parameters.AddWithValue("@eigenschaft", name ?? "");
-        cmd.Parameters.AddWithValue("@wert", value ?? "");
+            cmd.ExecuteNonQuery();
+            cmd = new OleDbCommand(sqlCode2, con);
+            cmd.Parameters.AddWithValue("@eigenschaft", name ?? "");
+            cmd.Parameters.AddWithValue("@wert", value ?? "");
 
-        cmd.ExecuteNonQuery();
-        closeConnection();
+            cmd.ExecuteNonQuery();
+        }
+        finally
+        {
+            closeConnection();
+        }
     }
 }
 /* end of class  ConfigMdbDao */
