@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Gebaerdenschule.Data;
+using Gebaerdenschule.ImageEditor;
 using Gebaerdenschule.UiComponents;
 using Xunit;
 
@@ -145,6 +146,46 @@ namespace Gebaerdenschule.Tests
                     Config.Instance.removeGebaerde(neu.getId());
                     Config.Instance.getGebaerdenDao().delete(neu);
                 }
+            });
+        }
+
+        /// <summary>
+        /// The editor opened on a camera-sized photo, which the box shows below half size, with
+        /// the shipped 40x20 arrow.
+        /// </summary>
+        [Fact]
+        public void ArrowIsStampedTurnedAndResizedOnALargePhoto()
+        {
+            TestUtil.Run(() =>
+            {
+                Gebaerde geb = new Gebaerde();
+                geb.setPhoto1ImageName("gross-" + Guid.NewGuid().ToString("N") + ".jpg");
+                using (Bitmap bitmap = new Bitmap(1200, 1600)) bitmap.Save(geb.getPhoto1ImagePath(), System.Drawing.Imaging.ImageFormat.Jpeg);
+                Config.Instance.clearTempFolder();
+                ImageEditorForm editor = new ImageEditorForm(geb, false);
+                editor.Show();
+                ListView arrows = TestUtil.Get<ListView>(editor, "listViewArrows");
+                arrows.Items[0].Selected = true;
+                TestUtil.Click(editor, "listViewArrows");
+
+                // The stamp leaves the stamped photo in the box, still drawable.
+                TestUtil.Click(editor, "pictureBox1");
+                Assert.Equal(1200, TestUtil.Get<PictureBox>(editor, "pictureBox1").Image.Width);
+
+                TestUtil.Click(editor, "cmdRotateRight");
+                Image arrow = TestUtil.Get<Image>(editor, "arrow");
+                Assert.Equal(new Size(20, 40), arrow.Size);
+
+                // The smallest size still previews, and shrinking stops at 1 px.
+                TrackBar size = TestUtil.Get<TrackBar>(editor, "trackBarGroesse");
+                size.Value = size.Minimum;
+                typeof(TrackBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(size, new object[] { EventArgs.Empty });
+
+                TestUtil.Click(editor, "listViewArrows");
+                for (int i = 0; i < 6; i++) TestUtil.Click(editor, "cmdArrowSmaler");
+                arrow = TestUtil.Get<Image>(editor, "arrow");
+                Assert.InRange(arrow.Width, 1, 40);
+                Assert.InRange(arrow.Height, 1, 20);
             });
         }
 

@@ -6,6 +6,7 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Gebaerdenschule.Data;
 using Gebaerdenschule.Reports;
 using Gebaerdenschule.UiComponents;
 using Xunit;
@@ -134,6 +135,27 @@ namespace Gebaerdenschule.Tests
                 });
                 Assert.Equal(150f, TestUtil.Get<PrintSpaceSettings>(report, "spaceSettings").SpaceBetweenImageAndLogo);
                 Assert.NotEqual(spaced, pixels(render(report)[0]));
+            });
+        }
+
+        /// <summary>
+        /// An empty entry, which the list shows as " -leer- ", and a new sign that has no symbol
+        /// yet each take their place on the pages.
+        /// </summary>
+        [Fact]
+        public void EmptyEntryAndSignWithoutSymbolArePrinted()
+        {
+            TestUtil.Run(() =>
+            {
+                ReportFormV2 report = open();
+                add(report, 0);
+                report.addGebaerde(null);
+                Gebaerde neu = new Gebaerde();
+                neu.setTitle("Neue Gebärde");
+                neu.setSymbolImageName("");
+                report.addGebaerde(neu);
+                Assert.Equal(new[] { "Affe", " -leer- ", "Neue Gebärde" }, listed(report));
+                Assert.Equal(3, render(report).Length);
             });
         }
 

@@ -84,16 +84,21 @@ namespace Gebaerdenschule.ImageEditor
         /** dreht ein Image um einen bestimmten Winkel */
         private static Bitmap RotateImageByAngle(System.Drawing.Image oldBitmap, float angle)
         {
-            Bitmap b = new Bitmap(oldBitmap.Width, oldBitmap.Height);
+            // The canvas is the bounding box of the turned image, so 90 degrees swaps width and
+            // height.
+            double rad = angle * Math.PI / 180;
+            Bitmap b = new Bitmap(Convert.ToInt32(Math.Abs(oldBitmap.Width * Math.Cos(rad)) + Math.Abs(oldBitmap.Height * Math.Sin(rad))), Convert.ToInt32(Math.Abs(oldBitmap.Width * Math.Sin(rad)) + Math.Abs(oldBitmap.Height * Math.Cos(rad))));
             Graphics g = Graphics.FromImage(b);
-            // Matching the resolution makes DrawImage at a point draw pixels 1:1.
-            b.SetResolution(oldBitmap.HorizontalResolution, oldBitmap.VerticalResolution);
-            // Move the origin to the centre, rotate, then move back, so the image turns about its
-            // middle. The canvas keeps the source width and height.
-            g.TranslateTransform((float)oldBitmap.Width / 2, (float)oldBitmap.Height / 2);
+            // Matching the resolution makes DrawImage at a point draw pixels 1:1. Under Mono a new
+            // Bitmap has resolution 0, which SetResolution refuses; DrawImage then draws 1:1 anyway.
+            if (oldBitmap.HorizontalResolution > 0 && oldBitmap.VerticalResolution > 0) b.SetResolution(oldBitmap.HorizontalResolution, oldBitmap.VerticalResolution);
+            // Move the origin to the centre of the canvas, rotate, then move back by half the
+            // source, so the image turns about its middle.
+            g.TranslateTransform((float)b.Width / 2, (float)b.Height / 2);
             g.RotateTransform(angle);
             g.TranslateTransform(-(float)oldBitmap.Width / 2, -(float)oldBitmap.Height / 2);
             g.DrawImage(oldBitmap, new Point(0, 0));
+            g.Dispose();
             return b;
         }
 
@@ -134,10 +139,12 @@ namespace Gebaerdenschule.ImageEditor
             {
                 Image resultImage = this.recreateImage();
                 // The stamped result becomes the new base, so later stamps add to earlier ones.
-                // Every click overwrites the file at fileName.
+                // Every click overwrites the file at fileName. The result stays shown in the box,
+                // so the previous base is what is released.
+                Image previousImage = this.originalImage;
                 this.originalImage = (Image)resultImage.Clone();
                 resultImage.Save(this.fileName);
-                resultImage.Dispose();
+                previousImage.Dispose();
             }
             catch { }
         }
@@ -149,6 +156,7 @@ namespace Gebaerdenschule.ImageEditor
             {
                 int imageIndex = this.listViewArrows.SelectedItems[0].ImageIndex; // bestimme welches bild aus dem imagelist man anzeigen soll
 
+                if (this.originalArrow != null) this.originalArrow.Dispose();
                 this.arrow = Image.FromFile(Config.Instance.getDataPath() + "pfeile/" + this.listViewArrows.SelectedItems[0].Tag.ToString());
                 // Both fields hold the same object at this point. showArrowPreview replaces arrow
                 // with a clone, so originalArrow keeps the unchanged file image.
@@ -192,6 +200,7 @@ namespace Gebaerdenschule.ImageEditor
             int y = Convert.ToInt32(outImage.Height * hP) - this.arrow.Height / 2;
             gr.DrawImage(this.arrow, x, y, this.arrow.Width, this.arrow.Height);
             gr.Save();
+            gr.Dispose();
 
             // alte Daten entsorgen und neues Bild anzeigen
             this.pictureBox1.Image.Dispose();
@@ -271,7 +280,8 @@ namespace Gebaerdenschule.ImageEditor
 
             if (this.arrowAngle != 0 && this.arrowAngle != 360) this.arrow = RotateImageByAngle(this.arrow, this.arrowAngle);
 
-            resultImage = new Bitmap(this.arrow, Convert.ToInt32(this.arrow.Width * scale), Convert.ToInt32(this.arrow.Height * scale));
+            resultImage = new Bitmap(this.arrow, Math.Max(1, Convert.ToInt32(this.arrow.Width * scale)), Math.Max(1, Convert.ToInt32(this.arrow.Height * scale)));
+            if (this.pictureBox2.Image != null) this.pictureBox2.Image.Dispose();
             this.pictureBox2.Image = resultImage;
             GC.Collect();
 
@@ -286,9 +296,9 @@ namespace Gebaerdenschule.ImageEditor
 			int tmp = Math.Min(arrowHeight, arrowWidth);
             // Height is updated first using the old width, then width using the new height. For
             // example, 200x100 gives tmp = 100, height 100 - 1000/200 = 95, and width 200 -
-            // 1000/95 = 190 (integer division).
-            this.arrowHeight = this.arrowHeight - 10 * tmp / Math.Max(1, arrowWidth);
-            this.arrowWidth = this.arrowWidth - 10 * tmp / Math.Max(1, arrowHeight);
+            // 1000/95 = 190 (integer division). Neither goes below 1 px.
+            this.arrowHeight = Math.Max(1, this.arrowHeight - 10 * tmp / Math.Max(1, arrowWidth));
+            this.arrowWidth = Math.Max(1, this.arrowWidth - 10 * tmp / Math.Max(1, arrowHeight));
 		 	this.showArrowPreview();
 			// The slider shows the height change against the original as a percentage. It is
 			// clamped to -100..100 because TrackBar.Value throws outside Minimum/Maximum.

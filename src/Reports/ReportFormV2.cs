@@ -91,7 +91,9 @@ namespace Gebaerdenschule.Reports
 
             if ( (komFonts.Text != null) && (komFontSize.Text != null))
             {
+                Font oldFont = font;
                 font = new Font(komFonts.Text, int.Parse( komFontSize.Text));
+                oldFont.Dispose();
             }
 
             // Margins come from spaceSettings only for the first document. After that the previous
@@ -185,7 +187,7 @@ namespace Gebaerdenschule.Reports
             // and gap 20, the result is 534.5 - 4 - 20 - 10 = 500.5.
             float maxImageWidth = gebaerdenWidth/2 - 2*spaceSettings.BorderBoxLineWidth-2*spaceSettings.SpaceBetweenImageAndBorder-0.5f*spaceSettings.SpaceBetweenImageAndLogo;
 
-            Pen p = new Pen(new SolidBrush(System.Drawing.Color.Black),spaceSettings.BorderBoxLineWidth);
+            Pen p = new Pen(System.Drawing.Color.Black,spaceSettings.BorderBoxLineWidth);
 
             StringFormat stringFormat = new StringFormat();
             stringFormat.Alignment = StringAlignment.Center;
@@ -254,6 +256,13 @@ namespace Gebaerdenschule.Reports
                     }
 
                 }
+
+                // An empty entry, listed as " -leer- ", keeps its place on the page blank.
+                if (gebaerde == null)
+                {
+                    sequence++;
+                    continue;
+                }
                                 
                 //Titelbox
                 e.Graphics.DrawRectangle(p, widthCounter + (gebaerdenWidth + spaceSettings.SpaceBetweenImageAndLogo) / 2 + spaceSettings.BorderBoxLineWidth/2, heightCounter + spaceSettings.BorderBoxLineWidth/2, (gebaerdenWidth - spaceSettings.SpaceBetweenImageAndLogo) / 2- spaceSettings.BorderBoxLineWidth, gebaerdenHeight * 0.3f- spaceSettings.BorderBoxLineWidth);
@@ -261,7 +270,7 @@ namespace Gebaerdenschule.Reports
                 //Titel
                 RectangleF titleRect = new RectangleF(widthCounter + (gebaerdenWidth+spaceSettings.SpaceBetweenImageAndLogo)/2, heightCounter, (gebaerdenWidth-spaceSettings.SpaceBetweenImageAndLogo)/2, gebaerdenHeight * 0.3f);
 
-                e.Graphics.DrawString(gebaerde.Titel, font, new SolidBrush(System.Drawing.Color.Black), titleRect, stringFormat);
+                e.Graphics.DrawString(gebaerde.Titel, font, Brushes.Black, titleRect, stringFormat);
 
                 //GebaerdenContainer
                 e.Graphics.DrawRectangle(p, widthCounter + (gebaerdenWidth + spaceSettings.SpaceBetweenImageAndLogo) / 2 + spaceSettings.BorderBoxLineWidth/2, heightCounter + gebaerdenHeight*0.4f + spaceSettings.BorderBoxLineWidth/2, (gebaerdenWidth - spaceSettings.SpaceBetweenImageAndLogo) / 2- spaceSettings.BorderBoxLineWidth, gebaerdenHeight * 0.6f- spaceSettings.BorderBoxLineWidth);
@@ -270,22 +279,27 @@ namespace Gebaerdenschule.Reports
                 Image signImage = GebaerdenUtils.getSymbolFromFile(gebaerde);
 
 
-                float signHeight = gebaerdenHeight*0.6f-spaceSettings.BorderBoxLineWidth*3-spaceSettings.SpaceBetweenImageAndBorder*2;
-                // The sign is first scaled to the box height and then capped at maxImageWidth,
-                // keeping its aspect ratio either way.
-                float signWidth = signImage.Width * signHeight / signImage.Height;
-                if(signWidth > maxImageWidth)
+                // A sign without a symbol, as a new one starts, leaves the lower box empty.
+                if (signImage != null)
                 {
-                    signWidth = maxImageWidth;
-                    signHeight = signImage.Height * signWidth / signImage.Width;
+                    float signHeight = gebaerdenHeight*0.6f-spaceSettings.BorderBoxLineWidth*3-spaceSettings.SpaceBetweenImageAndBorder*2;
+                    // The sign is first scaled to the box height and then capped at maxImageWidth,
+                    // keeping its aspect ratio either way.
+                    float signWidth = signImage.Width * signHeight / signImage.Height;
+                    if(signWidth > maxImageWidth)
+                    {
+                        signWidth = maxImageWidth;
+                        signHeight = signImage.Height * signWidth / signImage.Width;
+                    }
+
+                    // Centres the sign in the lower box, which spans 40% to 100% of the card height,
+                    // so its centre lies at 70%.
+                    float signPositionY = heightCounter + gebaerdenHeight * 0.4f + gebaerdenHeight*0.6f/2 - signHeight / 2;
+                    float signPositionX = widthCounter + (gebaerdenWidth + spaceSettings.SpaceBetweenImageAndLogo) / 2 + spaceSettings.SpaceBetweenImageAndBorder + spaceSettings.BorderBoxLineWidth+ (maxImageWidth -signWidth) / 2;
+
+                    e.Graphics.DrawImage(signImage, signPositionX, signPositionY, signWidth, signHeight);
+                    signImage.Dispose();
                 }
-
-                // Centres the sign in the lower box, which spans 40% to 100% of the card height,
-                // so its centre lies at 70%.
-                float signPositionY = heightCounter + gebaerdenHeight * 0.4f + gebaerdenHeight*0.6f/2 - signHeight / 2;
-                float signPositionX = widthCounter + (gebaerdenWidth + spaceSettings.SpaceBetweenImageAndLogo) / 2 + spaceSettings.SpaceBetweenImageAndBorder + spaceSettings.BorderBoxLineWidth+ (maxImageWidth -signWidth) / 2;
-
-                e.Graphics.DrawImage(signImage, signPositionX, signPositionY, signWidth, signHeight);
 
                 //Fotocontainer
 
@@ -351,8 +365,11 @@ namespace Gebaerdenschule.Reports
                     }
                 }
 
+                if (photoImage1 != null) photoImage1.Dispose();
+                if (photoImage2 != null) photoImage2.Dispose();
                 sequence++;
             }
+            p.Dispose();
 
             // More pages follow while count / NumberPerPage exceeds the current page. For example,
             // 5 cards at 4 per page give 1.25, so page 2 is printed and no page 3. An empty list
