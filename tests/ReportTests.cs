@@ -118,7 +118,10 @@ namespace Gebaerdenschule.Tests
                 string thicker = pixels(render(report)[0]);
                 Assert.NotEqual(before, thicker);
                 TestUtil.Get<ComboBox>(report, "komFontSize").SelectedItem = "12";
-                Assert.NotEqual(thicker, pixels(render(report)[0]));
+                string twelve = pixels(render(report)[0]);
+                Assert.NotEqual(thicker, twelve);
+                TestUtil.Get<ComboBox>(report, "komFontSize").Text = "14,5";
+                Assert.Equal(twelve, pixels(render(report)[0]));
 
                 // Abstände: OK changes the spacing and so the layout, Abbrechen leaves it.
                 string spaced = pixels(render(report)[0]);

@@ -89,10 +89,12 @@ namespace Gebaerdenschule.Reports
             // again at page 1.
             currentPage = 1;
 
-            if ( (komFonts.Text != null) && (komFontSize.Text != null))
+            // A typed size that is not a whole number keeps the previous font.
+            int fontSize;
+            if ( (komFonts.Text != null) && int.TryParse(komFontSize.Text, out fontSize))
             {
                 Font oldFont = font;
-                font = new Font(komFonts.Text, int.Parse( komFontSize.Text));
+                font = new Font(komFonts.Text, fontSize);
                 oldFont.Dispose();
             }
 
