@@ -93,6 +93,7 @@ namespace Gebaerdenschule
                 if (ge.getSymbolImagePath().Length > 0)
                 {
                     Image img = Image.FromFile(imgC);
+                    if (imgLogo.Image != null) imgLogo.Image.Dispose();
                     imgLogo.Image = img;
                 }
 
@@ -138,12 +139,12 @@ namespace Gebaerdenschule
 
             foreach (Gebaerde ge in mdbGebaerden.Values)
             {
-
-                if (checkwithImages.Checked && !Config.Instance.useImageObjects())
+                GebaerdeXMLExport export = new GebaerdeXMLExport(ge);
+                if (checkwithImages.Checked || Config.Instance.useImageObjects())
                 {
-                    GebaerdenUtils.getXMLExportGeaberde(ge);
+                    export = GebaerdenUtils.getXMLExportGeaberde(ge);
                 }
-                GebaerdenUtils.writeXml(GebaerdenUtils.getXMLExportGeaberde(ge));
+                GebaerdenUtils.writeXml(export);
 
             }
             MessageBox.Show("ready");

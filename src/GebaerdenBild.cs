@@ -307,6 +307,11 @@ namespace Gebaerdenschule
             }
             photo1 = GebaerdenUtils.getPhoto1FromFile(gebaerde);
             photo2 = GebaerdenUtils.getPhoto2FromFile(gebaerde);
+            // The photos shown so far are replaced below; each uncover reads its own from file.
+            foreach (PictureBox img in new PictureBox[] { img1, img2, img3 })
+            {
+                if (img.Image != null) img.Image.Dispose();
+            }
             if (photo2 == null)
             {
                 this.img3.Image = null;

@@ -47,24 +47,24 @@ namespace Gebaerdenschule
         {
             int ratio = 150;
             // Fits the start screen below the menu at a fixed 3:2 aspect (ratio 150 means width is
-            // 150% of height), limited by whichever side runs out first. Example: 1053x624 with a
-            // 24 px menu gives 600*150/100 = 900 < 1053, so the screen is 900x600.
-            if ((Height - menuStrip1.Height) * ratio / 100 < Width)
+            // 150% of height), limited by whichever side runs out first. Example: a 1053x624 client
+            // area with a 24 px menu gives 600*150/100 = 900 < 1053, so the screen is 900x600.
+            if ((ClientSize.Height - menuStrip1.Height) * ratio / 100 < ClientSize.Width)
             {
-                startScreen1.Height = Height - menuStrip1.Height;
+                startScreen1.Height = ClientSize.Height - menuStrip1.Height;
                 startScreen1.Width = startScreen1.Height * ratio / 100;
             }
             else
 
             {
-                startScreen1.Width = Width;
+                startScreen1.Width = ClientSize.Width;
                 startScreen1.Height = startScreen1.Width * 100 / ratio;
             }
             // Centres vertically in the space below the menu, which is why the menu height is
             // added. Example: (624+24-600)/2 = 24, Left = (1053-900)/2 = 76 after integer
             // truncation.
-            startScreen1.Top = (Height + menuStrip1.Height - startScreen1.Height) / 2;
-            startScreen1.Left = (Width - startScreen1.Width) / 2;
+            startScreen1.Top = (ClientSize.Height + menuStrip1.Height - startScreen1.Height) / 2;
+            startScreen1.Left = (ClientSize.Width - startScreen1.Width) / 2;
         }
 
         private void handbuchToolStripMenuItem_Click(object sender, EventArgs e)

@@ -214,7 +214,7 @@ namespace Gebaerdenschule
             lblInfo.Left = Width - 2 * ran - lblInfo.Width;
             // This uses lblInfo.Left, so the label has to be placed first.
             pictureHandbuch.Top = Height - pictureHandbuch.Height- 2 * ran;
-            pictureHandbuch.Left = lblInfo.Left - lblInfo.Width - 10;
+            pictureHandbuch.Left = lblInfo.Left - pictureHandbuch.Width - 10;
         }
 
         private void pictureHandbuch_Click(object sender, EventArgs e)

@@ -100,6 +100,7 @@ namespace Gebaerdenschule
             // 
             // komUserSelect
             // 
+            komUserSelect.DropDownStyle = ComboBoxStyle.DropDownList;
             komUserSelect.DropDownWidth = 500;
             komUserSelect.FormattingEnabled = true;
             komUserSelect.Location = new Point(27, 22);
@@ -273,6 +274,11 @@ namespace Gebaerdenschule
             foreach (User user in users)
             {
                 komUserSelect.Items.Add(user.Name);
+                // The database DAO rereads new objects: the current user becomes its entry again.
+                if (currentUser != null && user.getId() == currentUser.getId())
+                {
+                    currentUser = user;
+                }
             }
         }
 

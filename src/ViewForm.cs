@@ -422,7 +422,8 @@ namespace Gebaerdenschule
 		/// </summary>
 		private void schriftToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			new ConfigFontForm().ShowDialog();
+			using (ConfigFontForm configFontForm = new ConfigFontForm())
+				configFontForm.ShowDialog();
 			gebaerdenUIElement1.setFont(Config.Instance.getFontName(), Config.Instance.getFontSize());
 		}
 

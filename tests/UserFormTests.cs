@@ -89,6 +89,36 @@ namespace Gebaerdenschule.Tests
         }
 
         [Fact]
+        public void WithTheDatabaseANewProfileShowsItsSignsWhenChosenAgain()
+        {
+            TestUtil.Run(() =>
+            {
+                StartScreen screen = TestUtil.Start();
+                Gebaerde added = null;
+                object[] shown = null;
+                TestUtil.Modal(() => TestUtil.Click(screen, "cmdUser"), f =>
+                {
+                    // The full version's profile DAO, as the form makes it with the demo flag off:
+                    // it reads the profiles from the database as new objects.
+                    typeof(UserForm).GetField("userDao", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, new UserMdbDao());
+                    TestUtil.Click(f, "cmdNeu");
+                    GebaerdenSelector selector = TestUtil.Get<GebaerdenSelector>(f, "gebaerdenSelector1");
+                    GebaerdenSelectorSingle single = TestUtil.Get<GebaerdenSelectorSingle>(selector, "gebaerdenSelectorSingle1");
+                    TestUtil.Get<ListBox>(single, "listAvailableGebaerden").SelectedIndex = 0;
+                    added = single.CurrentGebaerde;
+                    TestUtil.Click(selector, "cmdLeft");
+
+                    ComboBox select = TestUtil.Get<ComboBox>(f, "komUserSelect");
+                    select.SelectedIndex = 0;
+                    select.SelectedIndex = select.Items.IndexOf("Neuer Nutzer");
+                    shown = selector.getSelectedGebaerden().ToArray();
+                    f.Close();
+                });
+                Assert.Equal(new object[] { added }, shown);
+            });
+        }
+
+        [Fact]
         public void InputInPasswordModeMasksAndReturnsTheTypedText()
         {
             TestUtil.Run(() =>

@@ -98,6 +98,7 @@ namespace Gebaerdenschule.Sets
             // AddFile only records paths and the files are read here, so the temp folder must not
             // be cleared before Save.
             zip.Save();
+            zip.Dispose();
             Config.Instance.clearTempFolder();
             Config.Instance.hideLoading();
             MessageBox.Show("Fertig");

@@ -63,8 +63,8 @@ namespace Gebaerdenschule.UiComponents
         {
             if (selectedGebaerden.Contains(gebaerde))
             {
+                listSelectedGebaerden.Items.RemoveAt(selectedGebaerden.IndexOf(gebaerde));
                 selectedGebaerden.Remove(gebaerde);
-                listSelectedGebaerden.Items.Remove(gebaerde.getTitle());
             }
         }
 

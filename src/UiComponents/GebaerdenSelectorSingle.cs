@@ -231,6 +231,7 @@ namespace Gebaerdenschule.UiComponents
         public void setEnabled(bool enabled)
         {
             komCategory.Enabled = enabled;
+            txtSearch.Enabled = enabled;
             listAvailableGebaerden.Enabled = enabled;
         }
 

@@ -94,6 +94,7 @@ namespace Gebaerdenschule.Games.Allocate
 
                 gameAllocate1.startNextRound();
             }
+            selector.Dispose();
         }
     }
 }

@@ -100,6 +100,7 @@ namespace Gebaerdenschule.Games.Memory
 				gameMemory1.prepareNextRound();
 				gameMemory1.startNextRound();
 			}
+			dialog.Dispose();
 		}
 
 		#region Windows Form Designer generated code

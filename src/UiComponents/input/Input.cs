@@ -4,9 +4,10 @@ namespace Gebaerdenschule.UiComponents.input {
 
     internal static class Input {
         public static String getInput(String text, bool passwordMode) {
-            InputForm input = new InputForm(text, passwordMode);
-            input.ShowDialog();
-            return input.getText();
+            using (InputForm input = new InputForm(text, passwordMode)) {
+                input.ShowDialog();
+                return input.getText();
+            }
         }
     }
 }
