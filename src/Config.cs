@@ -26,7 +26,7 @@ namespace Gebaerdenschule
         private static bool demo = true;
         // version number
         private static string version = "1.0 RC";
-        private ConfigDaoInterface configMdbDao;
+        private ConfigDaoInterface configDao;
         private GebaerdenDaoInterface gebaerdeDao;
         private bool useImageObject = false;
         /// <summary>
@@ -145,9 +145,9 @@ namespace Gebaerdenschule
                 this.loadAllGebaerden();
             }
 
-            ArrayList l = new ArrayList(gebaerden.Values);
-            l.Sort(new Data.Model.GebaerdenComparer());
-            return l;
+            ArrayList sortedGebaerden = new ArrayList(gebaerden.Values);
+            sortedGebaerden.Sort(new Data.Model.GebaerdenComparer());
+            return sortedGebaerden;
         }
 
         /*
@@ -503,18 +503,18 @@ namespace Gebaerdenschule
         /// </summary>
         private ConfigDaoInterface getConfigDao()
         {
-            if (configMdbDao == null)
+            if (configDao == null)
             {
                 if (demo)
                 {
-                    this.configMdbDao = new ConfigDemoDao();
+                    this.configDao = new ConfigDemoDao();
                 }
                 else
                 {
-                    this.configMdbDao = new  ConfigMdbDao();
+                    this.configDao = new  ConfigMdbDao();
                 }
             }
-            return configMdbDao;
+            return configDao;
         }
 
         public String getPassword()

@@ -200,7 +200,7 @@ namespace Gebaerdenschule
             this.Controls.Add(this.cmdView);
             this.Name = "StartScreen";
             this.Size = new System.Drawing.Size(1170, 605);
-            this.Resize += new System.EventHandler(this.StartForm_Resize);
+            this.Resize += new System.EventHandler(this.StartScreen_Resize);
             ((System.ComponentModel.ISupportInitialize)(this.pictureHandbuch)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -167,7 +167,7 @@ namespace Gebaerdenschule
         /// the view tile is 545 wide, and the three small tiles are 76 high (248/3 = 82, minus 20/3
         /// = 6).
         /// </summary>
-        private void StartForm_Resize(object sender, EventArgs e)
+        private void StartScreen_Resize(object sender, EventArgs e)
         {
             int ran = 20;
             int abstWaag = 20;

@@ -374,8 +374,8 @@ namespace Gebaerdenschule
 			this.Text = "Meine Gebärdenschule";
 			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ViewForm_FormClosed);
-			this.Load += new System.EventHandler(this.EditForm_Load);
-			this.Resize += new System.EventHandler(this.EditForm_Resize);
+			this.Load += new System.EventHandler(this.ViewForm_Load);
+			this.Resize += new System.EventHandler(this.ViewForm_Resize);
 			this.panel1.ResumeLayout(false);
 			this.panel1.PerformLayout();
 			this.panelCategory.ResumeLayout(false);
@@ -388,12 +388,12 @@ namespace Gebaerdenschule
 		}
 		#endregion
 
-		private void EditForm_Load(object sender, System.EventArgs e)
+		private void ViewForm_Load(object sender, System.EventArgs e)
 		{
 			gebaerdenUIElement1.setFont(Config.Instance.getFontName(), Config.Instance.getFontSize());
 		}
 
-		private void EditForm_Resize(object sender, System.EventArgs e)
+		private void ViewForm_Resize(object sender, System.EventArgs e)
 		{
 			// With width 1050, sound 70 and selector 249, the view gets 1050 - 70 - 60 - 249 = 671
 			// pixels.

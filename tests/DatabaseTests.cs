@@ -103,7 +103,7 @@ namespace Gebaerdenschule.Tests
             TestUtil.Run(() =>
             {
                 // The full version's settings DAO, as Config makes it with the demo flag off.
-                FieldInfo dao = typeof(Config).GetField("configMdbDao", BindingFlags.Instance | BindingFlags.NonPublic);
+                FieldInfo dao = typeof(Config).GetField("configDao", BindingFlags.Instance | BindingFlags.NonPublic);
                 object demo = dao.GetValue(Config.Instance);
                 dao.SetValue(Config.Instance, new ConfigMdbDao());
                 try

@@ -269,8 +269,8 @@ namespace Gebaerdenschule.Data
             fStream.Read(myByteArray, 0, myByteArray.Length);
             fStream.Close();
 
-            OleDbParameter updateParameter2 =new OleDbParameter("@Picture", OleDbType.VarBinary , myByteArray.Length , ParameterDirection.Input , false , 0 , 0 , null , DataRowVersion.Current , myByteArray ); 
-            updateCommand.Parameters.Add(updateParameter2);
+            OleDbParameter updateParameter =new OleDbParameter("@Picture", OleDbType.VarBinary , myByteArray.Length , ParameterDirection.Input , false , 0 , 0 , null , DataRowVersion.Current , myByteArray ); 
+            updateCommand.Parameters.Add(updateParameter);
             updateCommand.ExecuteNonQuery();
         }
 

@@ -50,14 +50,14 @@ namespace Gebaerdenschule.ImageEditor
         /** Constructor
          * Laedt ein Bild zu einer Gebaerde und bearbeitet dieses
          * @param geb: die Gebaerde, deren Bild bearbeitet wird
-         * @param secondGebaerde: hole ich Bild1 oder Bild2 aus der Gebaerde 
+         * @param secondPhoto: hole ich Bild1 oder Bild2 aus der Gebaerde 
          */
-        public ImageEditorForm(Gebaerde geb, bool secondGebaerde)
+        public ImageEditorForm(Gebaerde geb, bool secondPhoto)
         {
             InitializeComponent();
 			
 			try {
-				if (secondGebaerde) {
+				if (secondPhoto) {
 					originalImage = GebaerdenUtils.getPhoto2FromFile(geb);
 					this.fileName = Config.Instance.getTempFolder() + geb.getPhoto2ImageName();
 				} else {

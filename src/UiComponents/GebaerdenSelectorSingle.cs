@@ -136,9 +136,9 @@ namespace Gebaerdenschule.UiComponents
             {
                 ArrayList cats = new ArrayList();
 
-                foreach (Gebaerde x in availableGebaerden)
+                foreach (Gebaerde gebaerde in availableGebaerden)
                 {
-                    foreach (String cat in x.getCategories())
+                    foreach (String cat in gebaerde.getCategories())
                     {
                         if (!cats.Contains(cat))
                         {
@@ -151,9 +151,9 @@ namespace Gebaerdenschule.UiComponents
 
                 komCategory.Items.Clear();
                 komCategory.Items.Add("- Alle Kategorien -");
-                foreach (String som in cats)
+                foreach (String cat in cats)
                 {
-                    komCategory.Items.Add(som);
+                    komCategory.Items.Add(cat);
                 }
 
             }
@@ -168,7 +168,7 @@ namespace Gebaerdenschule.UiComponents
             }
         }
 
-        private void GebaerdenSelector_Resize(object sender, EventArgs e)
+        private void GebaerdenSelectorSingle_Resize(object sender, EventArgs e)
         {
             resize();
         }
@@ -263,12 +263,12 @@ namespace Gebaerdenschule.UiComponents
             availableListedGebaerden.Clear();
             listAvailableGebaerden.Items.Clear();
 
-            foreach (Gebaerde doing in availableGebaerden)
+            foreach (Gebaerde gebaerde in availableGebaerden)
             {
                 // Categories match by their exact text. The entry "- Alle Kategorien -" lets every
                 // sign through, so this literal must match the one in loadCategories and the
                 // constructor.
-                if (doing.getCategories().Contains(filterCat) || filterCat == "- Alle Kategorien -")
+                if (gebaerde.getCategories().Contains(filterCat) || filterCat == "- Alle Kategorien -")
                 {
                     // The placeholder "- suchen -" counts as an empty search, so focus moving in
                     // or out of the box never hides anything. Otherwise titles must contain the
@@ -276,12 +276,12 @@ namespace Gebaerdenschule.UiComponents
                     if (!(filterTitle == null
                         || filterTitle == ""
                         || filterTitle.Equals("- suchen -")
-                        || doing.getTitle().ToLower().Contains(filterTitle.ToLower())))
+                        || gebaerde.getTitle().ToLower().Contains(filterTitle.ToLower())))
                     {
                         continue;
                     }
-                    listAvailableGebaerden.Items.Add(doing.getTitle());
-                    availableListedGebaerden.Add(doing);
+                    listAvailableGebaerden.Items.Add(gebaerde.getTitle());
+                    availableListedGebaerden.Add(gebaerde);
                 }
             }
 
@@ -386,7 +386,7 @@ namespace Gebaerdenschule.UiComponents
             this.Controls.Add(this.listAvailableGebaerden);
             this.Name = "GebaerdenSelectorSingle";
             this.Size = new System.Drawing.Size(249, 365);
-            this.Resize += new System.EventHandler(this.GebaerdenSelector_Resize);
+            this.Resize += new System.EventHandler(this.GebaerdenSelectorSingle_Resize);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

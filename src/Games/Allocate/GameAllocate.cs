@@ -287,45 +287,45 @@ namespace Gebaerdenschule.Games.Allocate {
 	/// pictures are 118x122, the second row starts at 130, and the symbol is 93 square at top 259.
 	/// </summary>
 	private void resize() {
-	    double b1Height = 0.6;
-	    double uiHeight = this.Width / 3.5;
-	    double forthRowHeight = this.Height * 0.33;
-	    double xPos = 0.01;
+	    double imageHeight = 0.6;
+	    double imageWidth = this.Width / 3.5;
+	    double symbolHeight = this.Height * 0.33;
+	    double gapLeft = 0.01;
 	    if (this.numberOfOptions > 3)
 	    {
-		b1Height = 0.33;
-		uiHeight = this.Width / 5;
-		forthRowHeight = this.Height * 0.25;
-		xPos = 0.11;
+		imageHeight = 0.33;
+		imageWidth = this.Width / 5;
+		symbolHeight = this.Height * 0.25;
+		gapLeft = 0.11;
 	    }
-	    this.gebaerdenBild1.Width = (int) Math.Ceiling(uiHeight);
-	    this.gebaerdenBild1.Height = (int)Math.Ceiling(this.Height * b1Height);
+	    this.gebaerdenBild1.Width = (int) Math.Ceiling(imageWidth);
+	    this.gebaerdenBild1.Height = (int)Math.Ceiling(this.Height * imageHeight);
 	    this.gebaerdenBild1.Top = (int)Math.Ceiling(this.Height * 0.01);
-	    this.gebaerdenBild1.Left = (int)Math.Ceiling(this.Width * xPos);
-	    this.gebaerdenBild2.Width = (int)Math.Ceiling(uiHeight);
-	    this.gebaerdenBild2.Height = (int)Math.Ceiling(this.Height * b1Height);
+	    this.gebaerdenBild1.Left = (int)Math.Ceiling(this.Width * gapLeft);
+	    this.gebaerdenBild2.Width = (int)Math.Ceiling(imageWidth);
+	    this.gebaerdenBild2.Height = (int)Math.Ceiling(this.Height * imageHeight);
 	    this.gebaerdenBild2.Top = (int)Math.Ceiling(this.Height * 0.01);
 	    this.gebaerdenBild2.Left = (int)Math.Ceiling(this.Width * 0.5 - (gebaerdenBild2.Width / 2));
-	    this.gebaerdenBild3.Width = (int)Math.Ceiling(uiHeight);
-	    this.gebaerdenBild3.Height = (int)Math.Ceiling(this.Height * b1Height);
+	    this.gebaerdenBild3.Width = (int)Math.Ceiling(imageWidth);
+	    this.gebaerdenBild3.Height = (int)Math.Ceiling(this.Height * imageHeight);
 	    this.gebaerdenBild3.Top = (int)Math.Ceiling(this.Height * 0.01);
-	    this.gebaerdenBild3.Left = (int)Math.Ceiling(this.Width * (1 - xPos) - this.gebaerdenBild3.Width);
-	    this.gebaerdenBild4.Width = (int)Math.Ceiling(uiHeight);
-	    this.gebaerdenBild4.Height = (int)Math.Ceiling(this.Height * b1Height);
+	    this.gebaerdenBild3.Left = (int)Math.Ceiling(this.Width * (1 - gapLeft) - this.gebaerdenBild3.Width);
+	    this.gebaerdenBild4.Width = (int)Math.Ceiling(imageWidth);
+	    this.gebaerdenBild4.Height = (int)Math.Ceiling(this.Height * imageHeight);
 	    this.gebaerdenBild4.Top = (int)Math.Ceiling(this.Height * 0.35);
-	    this.gebaerdenBild4.Left = (int)Math.Ceiling(this.Width * xPos);
-	    this.gebaerdenBild5.Width = (int)Math.Ceiling(uiHeight);
-	    this.gebaerdenBild5.Height = (int)Math.Ceiling(this.Height * b1Height);
+	    this.gebaerdenBild4.Left = (int)Math.Ceiling(this.Width * gapLeft);
+	    this.gebaerdenBild5.Width = (int)Math.Ceiling(imageWidth);
+	    this.gebaerdenBild5.Height = (int)Math.Ceiling(this.Height * imageHeight);
 	    this.gebaerdenBild5.Top = (int)Math.Ceiling(this.Height * 0.35);
 	    this.gebaerdenBild5.Left = (int)Math.Ceiling(this.Width * 0.5 - (gebaerdenBild5.Width / 2));
-	    this.gebaerdenBild6.Width = (int)Math.Ceiling(uiHeight);
-	    this.gebaerdenBild6.Height = (int)Math.Ceiling(this.Height * b1Height);
+	    this.gebaerdenBild6.Width = (int)Math.Ceiling(imageWidth);
+	    this.gebaerdenBild6.Height = (int)Math.Ceiling(this.Height * imageHeight);
 	    this.gebaerdenBild6.Top = (int)Math.Ceiling(this.Height * 0.35);
-	    this.gebaerdenBild6.Left = (int)Math.Ceiling(this.Width * (1 - xPos) - this.gebaerdenBild6.Width);
-	    this.gebaerdenSymbol1.Height = (int)Math.Ceiling(forthRowHeight);
+	    this.gebaerdenBild6.Left = (int)Math.Ceiling(this.Width * (1 - gapLeft) - this.gebaerdenBild6.Width);
+	    this.gebaerdenSymbol1.Height = (int)Math.Ceiling(symbolHeight);
 	    // The symbol is square, sized from its height.
 	    this.gebaerdenSymbol1.Width = this.gebaerdenSymbol1.Height;
-	    this.gebaerdenSymbol1.Top = (int)Math.Ceiling(this.Height * 0.95 - forthRowHeight);
+	    this.gebaerdenSymbol1.Top = (int)Math.Ceiling(this.Height * 0.95 - symbolHeight);
 	    this.gebaerdenSymbol1.Left = (int)Math.Ceiling(this.Width * 0.5 - this.gebaerdenSymbol1.Width / 2);
 	}
 

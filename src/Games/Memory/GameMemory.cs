@@ -194,51 +194,51 @@ namespace Gebaerdenschule.Games.Memory
             symbol1 = null;
             symbol2 = null;
             symbol3 = null;
-            bool finished = true;
+            bool searching = true;
 
             // rnd.Next(3) + 1 is always 1–3, so this loop ends after one pass.
-            while (finished)
+            while (searching)
             {
                 newAnswerSymbol = rnd.Next(this.numberOfOptions) + 1;
                 if (newAnswerSymbol == 1)
                 {
                     symbol1 = gebaerde1;
-                    finished = false;
+                    searching = false;
                 }
                 if (newAnswerSymbol == 2)
                 {
                     symbol1 = gebaerde2;
-                    finished = false;
+                    searching = false;
                 }
                 if (newAnswerSymbol == 3)
                 {
                     symbol1 = gebaerde3;
-                    finished = false;
+                    searching = false;
                 }
             }
 
             // per Zufall eine Gebärde finden, die am zweiten Platz angezeigt wird
-            finished = true;
+            searching = true;
 
             // Retries until it draws a sign other than symbol1; needs at least two distinct signs
             // among the three, otherwise it never ends.
-            while (finished)
+            while (searching)
             {
                 newAnswerSymbol = rnd.Next(this.numberOfOptions) + 1;
                 if (newAnswerSymbol == 1 && symbol1 != gebaerde1)
                 {
                     symbol2 = gebaerde1;
-                    finished = false;
+                    searching = false;
                 }
                 if (newAnswerSymbol == 2 && symbol1 != gebaerde2)
                 {
                     symbol2 = gebaerde2;
-                    finished = false;
+                    searching = false;
                 }
                 if (newAnswerSymbol == 3 && symbol1 != gebaerde3)
                 {
                     symbol2 = gebaerde3;
-                    finished = false;
+                    searching = false;
                 }
             }
 
