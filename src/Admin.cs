@@ -71,9 +71,7 @@ namespace Gebaerdenschule
         
             Gebaerde ge = new List<Gebaerde>(gebaerden.Values)[i];
 
-            string imgAString = ge.getPhoto1ImagePath();
-            string imgBString = ge.getPhoto2ImagePath();
-            string imgC = ge.getSymbolImagePath();
+            string symbolImagePath = ge.getSymbolImagePath();
 
 
             gebaerdenBild1.seGebaerde(ge);
@@ -92,7 +90,7 @@ namespace Gebaerdenschule
                 // image is shown.
                 if (ge.getSymbolImagePath().Length > 0)
                 {
-                    Image img = Image.FromFile(imgC);
+                    Image img = Image.FromFile(symbolImagePath);
                     if (imgLogo.Image != null) imgLogo.Image.Dispose();
                     imgLogo.Image = img;
                 }

@@ -11,8 +11,7 @@ namespace Gebaerdenschule {
         ///</summary>
         [STAThread]
         private static void Main(string[] args) {
-            Config instance = Config.Instance;
-            instance.setUser(null);
+            Config.Instance.setUser(null);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 

@@ -157,8 +157,4 @@ namespace System.Data.OleDb
             command.Dispose();
         }
     }
-
-    internal class OleDbDataAdapter
-    {
-    }
 }

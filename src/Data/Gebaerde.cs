@@ -350,8 +350,7 @@ public class GebaerdeXMLExport : Gebaerde
         MemoryStream ms = new MemoryStream();
         // RawFormat keeps the image's own encoding instead of re-encoding to one fixed format.
         image.Save(ms, image.RawFormat);
-        Byte[] byteImage = ms.ToArray();
-        return System.Convert.ToBase64String(byteImage);
+        return System.Convert.ToBase64String(ms.ToArray());
     }
 
     private System.Drawing.Image StringToImage(String imageString)
@@ -366,10 +365,7 @@ public class GebaerdeXMLExport : Gebaerde
 
         // GDI+ needs the source stream open for the image's lifetime, so this stream is not
         // disposed here.
-        System.Drawing.Image image =
-             System.Drawing.Image.FromStream(new MemoryStream(bytes));
-
-        return image;
+        return System.Drawing.Image.FromStream(new MemoryStream(bytes));
     }
 
     public System.Drawing.Image getSymbolImage()

@@ -157,7 +157,7 @@ namespace Gebaerdenschule.Data
             tryConnect();
             String sqlString = "DELETE FROM `karte` WHERE `id` = " + gebaerde.getId();
             OleDbCommand cmd = new OleDbCommand(sqlString, con);
-            int res = cmd.ExecuteNonQuery();
+            cmd.ExecuteNonQuery();
             // An id of -1 marks the object as not stored, so a later save inserts it again.
             gebaerde.setId(-1);
         }
@@ -180,7 +180,6 @@ namespace Gebaerdenschule.Data
                 sqlString = sqlString.Replace("%id%", gebaerde.getId().ToString());
             }
 
-            OleDbDataAdapter da = new OleDbDataAdapter();
             OleDbCommand cmd = new OleDbCommand(sqlString, con);
             // Binding is by position. Insert and update list the columns in the same order, and
             // these five calls follow it.
@@ -190,7 +189,7 @@ namespace Gebaerdenschule.Data
             cmd.Parameters.AddWithValue("@bild2", gebaerde.getPhoto2ImageName() ?? "");
             cmd.Parameters.AddWithValue("@mp3", gebaerde.getSoundFileName() ?? "");
 
-            int res = cmd.ExecuteNonQuery();
+            cmd.ExecuteNonQuery();
             if (gebaerde.getId() < 0)
             {
                 // The insert returns no key, so the id is looked up by all five stored values. It

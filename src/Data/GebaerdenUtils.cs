@@ -54,8 +54,7 @@ namespace Gebaerdenschule.Data {
         public static FileStream getSoundFromFile(Gebaerde gebaerde) {
             try {
                 if (gebaerde.getSoundFileName() != null && gebaerde.getSoundFileName().Length > 0) {
-                    FileStream fs = new FileStream(gebaerde.getSoundFilePath(), FileMode.Open);
-                    return fs;
+                    return new FileStream(gebaerde.getSoundFilePath(), FileMode.Open);
                 }
             } catch { }
 
@@ -68,8 +67,7 @@ namespace Gebaerdenschule.Data {
         /// </summary>
         /// <param name="gebaerde">Gebärde im Export-Format (GebaerdeXMLExport) </param>
         public static void writeXml(GebaerdeXMLExport gebaerde) {
-            GebaerdenXMLDao dao = new GebaerdenXMLDao();
-            dao.save(gebaerde);
+            new GebaerdenXMLDao().save(gebaerde);
         }
     }
 }

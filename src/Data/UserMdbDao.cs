@@ -85,7 +85,7 @@ namespace Gebaerdenschule.Data
             tryConnect();
             String sqlString = "DELETE FROM `nutzer` WHERE `uid` = " + user.getId();
             OleDbCommand cmd = new OleDbCommand(sqlString, con);
-            int res = cmd.ExecuteNonQuery();
+            cmd.ExecuteNonQuery();
             // An id of -1 marks the object as not stored, so a later save inserts it as a new row.
             user.setId(-1);
         }
@@ -108,14 +108,13 @@ namespace Gebaerdenschule.Data
                 sqlString = sqlString.Replace("%id%", user.getId().ToString());
             }
 
-            OleDbDataAdapter da = new OleDbDataAdapter();
             OleDbCommand cmd = new OleDbCommand(sqlString, con);
             // OLE DB binds ? placeholders by position, not by name. Parameters must be added in
             // the same order as the ? marks, and the @names are only labels.
             cmd.Parameters.AddWithValue("@name", user.Name ?? "");
             cmd.Parameters.AddWithValue("@bild", user.Bild ?? "");
 
-            int res = cmd.ExecuteNonQuery();
+            cmd.ExecuteNonQuery();
             if (user.getId() < 0)
             {
                 // The insert returns no key, so the new uid is looked up afterwards by the stored
@@ -162,10 +161,9 @@ namespace Gebaerdenschule.Data
             sqlString = sqlString.Replace("%userId%", user.getId().ToString());
             sqlString = sqlString.Replace("%gebaerdenId%", gebaerde.getId().ToString());
 
-            OleDbDataAdapter da = new OleDbDataAdapter();
             OleDbCommand cmd = new OleDbCommand(sqlString, con);
 
-            int res = cmd.ExecuteNonQuery();
+            cmd.ExecuteNonQuery();
         }
 
         public void removeGebaerde(User user, Gebaerde gebaerde)
@@ -179,10 +177,9 @@ namespace Gebaerdenschule.Data
             sqlString = sqlString.Replace("%userId%", user.getId().ToString());
             sqlString = sqlString.Replace("%gebaerdenId%", gebaerde.getId().ToString());
 
-            OleDbDataAdapter da = new OleDbDataAdapter();
             OleDbCommand cmd = new OleDbCommand(sqlString, con);
 
-            int res = cmd.ExecuteNonQuery();
+            cmd.ExecuteNonQuery();
         }
 
 

@@ -154,8 +154,6 @@ namespace Gebaerdenschule.ImageEditor
         {
             if (this.listViewArrows.SelectedItems.Count > 0)
             {
-                int imageIndex = this.listViewArrows.SelectedItems[0].ImageIndex; // bestimme welches bild aus dem imagelist man anzeigen soll
-
                 if (this.originalArrow != null) this.originalArrow.Dispose();
                 this.arrow = Image.FromFile(Config.Instance.getDataPath() + "pfeile/" + this.listViewArrows.SelectedItems[0].Tag.ToString());
                 // Both fields hold the same object at this point. showArrowPreview replaces arrow
@@ -366,12 +364,10 @@ namespace Gebaerdenschule.ImageEditor
 		/** Wenn die Trackbar bewegt wird, dann pfeil neu vergrössern */
         private void trackBarGroesse_Scroll(object sender, EventArgs e) {
 			if (this.originalArrow == null) return;
-            int tmpH = this.originalArrow.Height;
-            int tmpW = this.originalArrow.Width;
 			// A slider value of -100..100 maps to a factor of 0..2. For example, 50 on an 80 px
 			// arrow gives 120. At -100 the size is 0, which showArrowPreview raises to 1 px.
-			this.arrowHeight = Convert.ToInt32(tmpH * (1.0 * this.trackBarGroesse.Value / 100 + 1));
-            this.arrowWidth = Convert.ToInt32(tmpW * (1.0 * this.trackBarGroesse.Value / 100 + 1));
+			this.arrowHeight = Convert.ToInt32(this.originalArrow.Height * (1.0 * this.trackBarGroesse.Value / 100 + 1));
+            this.arrowWidth = Convert.ToInt32(this.originalArrow.Width * (1.0 * this.trackBarGroesse.Value / 100 + 1));
 			this.showArrowPreview();
         }
     }

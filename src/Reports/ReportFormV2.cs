@@ -179,8 +179,6 @@ namespace Gebaerdenschule.Reports
         
         private void printDocument1_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            PrintDocument doc = (PrintDocument) sender;
-
             float heightCounter = spaceSettings.PageMarginTop;
             float widthCounter = 0;
 

@@ -91,7 +91,6 @@ namespace Gebaerdenschule.Data.Dao
             tryConnect();
             String sqlInsert = "INSERT INTO `kategorie` (`Kategorie`) VALUES (?)";
 
-            OleDbDataAdapter oda = new OleDbDataAdapter();
             OleDbCommand myCommand = new OleDbCommand(sqlInsert, con);
             myCommand.Parameters.AddWithValue("@name", category);
             myCommand.ExecuteNonQuery();
@@ -114,7 +113,6 @@ namespace Gebaerdenschule.Data.Dao
             OleDbCommand versuch = new OleDbCommand(sql, con);
             versuch.Parameters.AddWithValue("@name", category);
             OleDbDataReader versuchlesen = versuch.ExecuteReader();
-            ArrayList kategorien = new ArrayList();
             while (versuchlesen.Read())
             {
                 long result = long.Parse(versuchlesen["katID"].ToString());
@@ -143,7 +141,6 @@ namespace Gebaerdenschule.Data.Dao
             sqlInsert = sqlInsert.Replace("%gebaerdenId%", gebaerde.getId().ToString());
             sqlInsert = sqlInsert.Replace("%categoryId%", categoryId.ToString());
 
-            OleDbDataAdapter oda = new OleDbDataAdapter();
             OleDbCommand myCommand = new OleDbCommand(sqlInsert, con);
             myCommand.ExecuteNonQuery();
 
@@ -172,7 +169,6 @@ namespace Gebaerdenschule.Data.Dao
             String sqlDelete = "Delete FROM `kartekatZuo` Where `kid` = %gebaerdenId% AND `katid` = %categoryId%";
             sqlDelete = sqlDelete.Replace("%gebaerdenId%", gebaerde.getId().ToString());
             sqlDelete = sqlDelete.Replace("%categoryId%", categoryId.ToString());
-            OleDbDataAdapter oda = new OleDbDataAdapter();
             OleDbCommand myCommand = new OleDbCommand(sqlDelete, con);
             myCommand.ExecuteNonQuery();
 

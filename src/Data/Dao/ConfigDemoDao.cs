@@ -22,8 +22,7 @@ namespace Gebaerdenschule.Data.Dao {
         public String getProperty(String name) {
             // Every name, null included, gives an empty string and never null. Values passed to
             // setProperty are not kept, so they are never read back here.
-            String result = "";
-            return result;
+            return "";
         }
 
         /// <summary>
