@@ -13,7 +13,8 @@ namespace Gebaerdenschule.Data
     /// </summary>
     class GebaerdenMdbDao : GebaerdenDaoInterface
     {
-        private OleDbConnection con = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;\r\n                Data Source=" + Config.Instance.getMdbPath());
+        private OleDbConnection con = new OleDbConnection(@"Provider=Microsoft.Jet.OLEDB.4.0;
+                Data Source=" + Config.Instance.getMdbPath());
    
         public GebaerdenMdbDao()
         {

@@ -11,7 +11,8 @@ namespace Gebaerdenschule.Data
     /// </summary>
     class UserMdbDao : UserDaoInterface
     {
-        private OleDbConnection con = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;\r\n                Data Source=" + Config.Instance.getMdbPath());
+        private OleDbConnection con = new OleDbConnection(@"Provider=Microsoft.Jet.OLEDB.4.0;
+                Data Source=" + Config.Instance.getMdbPath());
    
         public UserMdbDao()
         {
