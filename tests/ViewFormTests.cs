@@ -73,10 +73,12 @@ namespace Gebaerdenschule.Tests
                 {
                     CenteredText preview = TestUtil.Get<CenteredText>(f, "centeredText1");
                     Assert.Equal("Vorschau", preview.Text);
+                    System.Drawing.Rectangle bounds = preview.Bounds;
                     TestUtil.Get<ComboBox>(f, "komFontSize").Text = "zwölf";
                     Assert.Equal(new[] { "Bitte geben Sie als Schriftgröße eine ganze Zahl ein." }, TestUtil.Modal(() => TestUtil.Click(f, "cmdSave")));
                     TestUtil.Get<ComboBox>(f, "komFontSize").SelectedItem = "20";
                     previewSize = preview.Font.Size;
+                    Assert.Equal(bounds, preview.Bounds);
                     TestUtil.Click(f, "cmdSave");
                 });
                 Assert.Equal(20f, previewSize);

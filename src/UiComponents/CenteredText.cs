@@ -60,7 +60,7 @@ namespace Gebaerdenschule.UiComponents
             // CenteredText
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.White;
             this.Name = "CenteredText";
             this.Size = new System.Drawing.Size(343, 106);
