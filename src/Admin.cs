@@ -137,12 +137,7 @@ namespace Gebaerdenschule
 
             foreach (Gebaerde ge in mdbGebaerden.Values)
             {
-                GebaerdeXMLExport export = new GebaerdeXMLExport(ge);
-                if (checkwithImages.Checked || Config.Instance.useImageObjects())
-                {
-                    export = GebaerdenUtils.getXMLExportGeaberde(ge);
-                }
-                GebaerdenUtils.writeXml(export);
+                GebaerdenUtils.writeXml(checkwithImages.Checked || Config.Instance.useImageObjects() ? GebaerdenUtils.getXMLExportGeaberde(ge) : new GebaerdeXMLExport(ge));
 
             }
             MessageBox.Show("ready");

@@ -97,14 +97,14 @@ namespace Gebaerdenschule
                                 /*
                                  * alternativen suchen
                                  */
-                                Config.Instance.setDataPath(Path.GetDirectoryName(Application.ExecutablePath) + sep + ".." + sep + ".." + sep + ".." + sep + ".." + sep + "daten" + sep);
+                                Config.Instance.setDataPath(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "..", "..", "..", "..", "daten") + sep);
                                 Config.Instance.setReportPath(Path.GetDirectoryName(Application.ExecutablePath) + "\\..\\..\\Reports\\");
                                 if (!File.Exists(Config.Instance.getDataPath() + "gebaerdenkartei_be.mdb"))
                                 {
                                     /*
                                      * alternativen suchen
                                      */
-                                    Config.Instance.setDataPath(Path.GetDirectoryName(Application.ExecutablePath) + sep + ".." + sep + ".." + sep + ".." + sep + ".." + sep + ".." + sep + "daten" + sep);
+                                    Config.Instance.setDataPath(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "..", "..", "..", "..", "..", "daten") + sep);
                                     Config.Instance.setReportPath(Path.GetDirectoryName(Application.ExecutablePath) + "\\..\\..\\..\\Reports\\");
                                     if (!File.Exists(Config.Instance.getDataPath() + "gebaerdenkartei_be.mdb"))
                                     {
@@ -272,13 +272,13 @@ namespace Gebaerdenschule
         {
             if (!File.Exists(Config.Instance.getDataPath() + "gebaerdenkartei_be.mdb"))
             {
-                if (!File.Exists(Path.GetDirectoryName(Application.ExecutablePath) + sep + ".." + sep + ".." + sep + ".." + sep + ".." + sep + "daten" + sep + "gebaerdenkartei_be.mdb"))
+                if (!File.Exists(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "..", "..", "..", "..", "daten", "gebaerdenkartei_be.mdb")))
                 {
-                    return Path.GetDirectoryName(Application.ExecutablePath) + sep + ".." + sep + ".." + sep + ".." + sep + ".." + sep + ".." + sep + "daten" + sep + "gebaerdenkartei_be.mdb";
+                    return Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "..", "..", "..", "..", "..", "daten", "gebaerdenkartei_be.mdb");
                 }
                 else
                 {
-                    return Path.GetDirectoryName(Application.ExecutablePath) + sep + ".." + sep + ".." + sep + ".." + sep + ".." + sep + "daten" + sep + "gebaerdenkartei_be.mdb";
+                    return Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "..", "..", "..", "..", "daten", "gebaerdenkartei_be.mdb");
                 }
             }
             else
